@@ -1,0 +1,25 @@
+using System;
+using Utilities;
+using Postures;
+using Microsoft.Kinect;
+
+namespace Gestures
+{
+    public class RightHandFarFromBodyPosture : Posture
+    {
+        public String Name { get; set; }
+
+        public PostureResult CheckPosture(Skeleton skeleton)
+        {
+            if (Tools.getJoint(skeleton, JointType.HandRight).Position.Y > Tools.getJoint(skeleton, JointType.Spine).Position.Y)
+            {
+                if (Tools.getJoint(skeleton, JointType.HandRight).Position.Z < (Tools.getJoint(skeleton, JointType.ShoulderRight).Position.Z - 0.2))
+                {
+                    return PostureResult.DONE;
+                }
+                return PostureResult.WRONG_POSTURE;
+            }
+            return PostureResult.NOT_DONE;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using Microsoft.Kinect;
+using Utilities;
+
+namespace KinectProject
+{
+    class BothWristInLeft : Postures.Posture
+    {
+        /// <summary>
+        /// Name of the posture.
+        /// </summary>
+        public string Name { get; set; }
+
+        public Postures.PostureResult CheckPosture(Skeleton skeleton)
+        {
+            //get the wrist's vector
+            SkeletonPoint wristRight = Tools.getJoint(skeleton, JointType.WristRight).Position;
+            //Check if the wrist right is at the left of the spine
+            if (wristRight.X < Tools.getJoint(skeleton, JointType.Spine).Position.X)
+            {
+                //get the wrist's vector
+                SkeletonPoint wristLeft = Tools.getJoint(skeleton, JointType.WristLeft).Position;
+                //Check if the wrist left is at the left of the spine
+                if (wristLeft.X < Tools.getJoint(skeleton, JointType.Spine).Position.X)
+
+                    return Postures.PostureResult.Start;
+                else return Postures.PostureResult.Stop;
+            }
+
+            return Postures.PostureResult.Error;
+        }
+    }
+}
