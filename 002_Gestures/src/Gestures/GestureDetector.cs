@@ -28,7 +28,7 @@ namespace Gestures
                     gesture.frameCount++;
                 }
                 PostureResult result = gesture.postureGroup.ElementAt(gesture.currentPosture).CheckPosture(skeleton);
-                if (result == PostureResult.DONE)
+                if (result == PostureResult.Succeed)
                 {
                     if (gesture.currentPosture + 1 < gesture.postureGroup.Count)
                     {
@@ -44,7 +44,7 @@ namespace Gestures
                         gesture.Reset();
                     }
                 }
-                else if (result == PostureResult.NOT_DONE || gesture.frameCount == 50)
+                else if (result == PostureResult.Fail || gesture.frameCount == 50)
                 {
                     gesture.currentPosture = 0;
                     gesture.frameCount = 0;

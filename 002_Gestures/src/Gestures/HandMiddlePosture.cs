@@ -21,15 +21,15 @@ namespace Gestures
                         {
                             if (Tools.getJoint(skeleton, JointType.HandRight).Position.X > Tools.getJoint(skeleton, JointType.ShoulderRight).Position.X - 0.1)
                             {
-                                return PostureResult.DONE;
+                                return PostureResult.Succeed;
                             }
                         }
-                        return PostureResult.WRONG_POSTURE;
+                        return PostureResult.Undetermined;
                     }
                 }
-                return PostureResult.NOT_DONE;
+                return PostureResult.Fail;
             }
-            return PostureResult.NOT_DONE;
+            return PostureResult.Fail;
         }
     }
 }

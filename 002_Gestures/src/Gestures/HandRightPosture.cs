@@ -19,14 +19,14 @@ namespace Gestures
                     {
                         if (Tools.getJoint(skeleton, JointType.HandRight).Position.X > Tools.getJoint(skeleton, JointType.ShoulderRight).Position.X)
                         {
-                            return PostureResult.DONE;
+                            return PostureResult.Succeed;
                         }
-                        return PostureResult.WRONG_POSTURE;
+                        return PostureResult.Undetermined;
                     }
                 }
-                return PostureResult.NOT_DONE;
+                return PostureResult.Fail;
             }
-            return PostureResult.NOT_DONE;
+            return PostureResult.Fail;
         }
     }
 }

@@ -17,12 +17,12 @@ namespace Gestures
                 {
                     if (Tools.getJoint(skeleton, JointType.HandRight).Position.Z > (Tools.getJoint(skeleton, JointType.ShoulderRight).Position.Z - 0.2))
                     {
-                        return PostureResult.DONE;
+                        return PostureResult.Succeed;
                     }
                 }
-                return PostureResult.WRONG_POSTURE;
+                return PostureResult.Undetermined;
             }
-            return PostureResult.NOT_DONE;
+            return PostureResult.Fail;
         }
     }
 }

@@ -22,11 +22,11 @@ namespace KinectProject
                 //Check if the wrist left is at the left of the spine
                 if (wristLeft.X < Tools.getJoint(skeleton, JointType.Spine).Position.X)
 
-                    return Postures.PostureResult.Start;
-                else return Postures.PostureResult.Stop;
+                    return Postures.PostureResult.Succeed;
+                else return Postures.PostureResult.Undetermined;
             }
 
-            return Postures.PostureResult.Error;
+            return Postures.PostureResult.Fail;
         }
     }
 }

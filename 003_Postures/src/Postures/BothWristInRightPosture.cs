@@ -23,11 +23,11 @@ namespace KinectProject
                 //Check if the wrist left is at the right of the spine
                 if (wristLeft.X > Tools.getJoint(skeleton, JointType.Spine).Position.X)
 
-                    return Postures.PostureResult.Start;
-                else return Postures.PostureResult.Stop;
+                    return Postures.PostureResult.Succeed;
+                else return Postures.PostureResult.Undetermined;
             }
 
-            return Postures.PostureResult.Error;
+            return Postures.PostureResult.Fail;
         }
     }
 }

@@ -22,11 +22,11 @@ namespace KinectProject
                 //Check if the wrist left is over the head
                 if (wristLeft.Y > Tools.getJoint(skeleton, JointType.Head).Position.Y)
 
-                    return Postures.PostureResult.Start;
-                else return Postures.PostureResult.Stop;
+                    return Postures.PostureResult.Succeed;
+                else return Postures.PostureResult.Undetermined;
             }
 
-            return Postures.PostureResult.Error;
+            return Postures.PostureResult.Fail;
         }
     }
 }
