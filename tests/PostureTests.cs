@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Gestures;
 using KinectProject;
 using Microsoft.Kinect;
 using Postures;
@@ -9,7 +8,7 @@ public class PostureTests {
     internal static Skeleton Body(params (JointType type, float x, float y, float z)[] joints) {
         Skeleton skeleton = new Skeleton();
         foreach (var joint in joints)
-            skeleton.Joints[joint.type] = new Joint { Position = new SkeletonPoint { X = joint.x, Y = joint.y, Z = joint.z }, TrackingState = JointTrackingState.Tracked };
+            skeleton.Joints[joint.type] = new Joint { Position = new SkeletonPoint { X = joint.x, Y = joint.y, Z = joint.z } };
         return skeleton;
     }
 
